@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Camera view modes: third person, cockpit or none.
+/// </summary>
+public enum NavMode { Third, Cockpit, None }
