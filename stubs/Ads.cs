@@ -12,14 +12,14 @@ namespace UnityEngine.Advertisements {
 
 	public static class Advertisement {
 		// The outcome of the next rewarded video, set by the host's ad command or by a test. A video
-		// is ready only while one is set, and showing it uses it up.
+		// is ready only while one is set, and showing it uses it up; showing none fails.
 		public static ShowResult? nextResult;
 
 		public static bool IsReady (string placementId) {
 			return nextResult != null;
 		}
 		public static void Show (string placementId, ShowOptions options) {
-			var result = nextResult.Value;
+			var result = nextResult ?? ShowResult.Failed;
 			nextResult = null;
 			Console.WriteLine ("ad video " + placementId + " " + result);
 			options.resultCallback (result);
