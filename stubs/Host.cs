@@ -82,9 +82,14 @@ public static class Host {
 		return type == typeof (GameObject) ? found : found.GetComponent (type);
 	}
 
+	// A script's method by name, private ones too, as the engine finds Update and Invoke's targets.
+	static MethodInfo Method (MonoBehaviour script, string name) {
+		return script?.GetType ().GetMethod (name, AnyMethod, Type.EmptyTypes);
+	}
+
 	static void Call (string method) {
 		foreach (var script in scripts) {
-			script.GetType ().GetMethod (method, AnyMethod, Type.EmptyTypes)?.Invoke (script, null);
+			Method (script, method)?.Invoke (script, null);
 		}
 	}
 
@@ -95,7 +100,7 @@ public static class Host {
 		for (int i; (i = MonoBehaviour.queued.FindIndex (call => call.time <= Time.time)) >= 0;) {
 			var due = MonoBehaviour.queued[i];
 			MonoBehaviour.queued.RemoveAt (i);
-			due.target.GetType ().GetMethod (due.method, AnyMethod, Type.EmptyTypes).Invoke (due.target, null);
+			Method (due.target, due.method).Invoke (due.target, null);
 		}
 		LoadAsked ();
 	}
@@ -134,7 +139,7 @@ public static class Host {
 			default:
 				var name = words[0].Split ('.');
 				var script = scripts.FirstOrDefault (s => s.GetType ().Name == name[0]);
-				var method = name.Length == 2 ? script?.GetType ().GetMethod (name[1], AnyMethod, Type.EmptyTypes) : null;
+				var method = name.Length == 2 ? Method (script, name[1]) : null;
 				if (method == null) {
 					Console.WriteLine ("unknown command, script or method: " + line);
 					break;
