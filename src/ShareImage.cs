@@ -45,6 +45,7 @@ public class ShareImage : MonoBehaviour
         promos.SetActive(false);
         // Encode it as PNG
         byte[] imageBytes = screenImage.EncodeToPNG();
+        Destroy(screenImage);
         // Create specific foldeer inside the Application.persistentDataPath folder.
         Directory.CreateDirectory(Application.persistentDataPath + "/" + "ZENLALIO");
         // set the save location for the screenshot
@@ -74,18 +75,21 @@ public class ShareImage : MonoBehaviour
             AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
             intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND"));
 
-            AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
-            AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "file://" + destination);
+            AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
+
+            // Other apps may not read a file:// link to the app's storage; the FileProvider declared in
+            // Plugins/Android hands them a content:// link with read permission granted.
+            AndroidJavaClass fileProvider = new AndroidJavaClass("androidx.core.content.FileProvider");
+            AndroidJavaObject uriObject = fileProvider.CallStatic<AndroidJavaObject>("getUriForFile", currentActivity, Application.identifier + ".fileprovider", new AndroidJavaObject("java.io.File", destination));
 
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
+            intentObject.Call<AndroidJavaObject>("addFlags", intentClass.GetStatic<int>("FLAG_GRANT_READ_URI_PERMISSION"));
             // No separator is added, so the text reads "...PlayStore.Link:" followed by a newline
             // and the URL.
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), textToShare + shareLink);
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), ShareSubject);
             intentObject.Call<AndroidJavaObject>("setType", "image/png");
-
-            AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
 
             currentActivity.Call("startActivity", intentObject);
 

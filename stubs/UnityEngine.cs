@@ -36,7 +36,13 @@ namespace UnityEngine {
 		}
 	}
 
-	public class Component {
+	public class Object {
+		// Nothing native is held here, so there is nothing to free.
+		public static void Destroy (Object obj) {
+		}
+	}
+
+	public class Component : Object {
 		public GameObject gameObject;
 		public Transform transform { get { return gameObject.transform; } }
 
@@ -171,6 +177,7 @@ namespace UnityEngine {
 		internal static string loadedLevelName, levelAsked;
 		internal static bool quit;
 
+		public static string identifier = "com.example.flight.pilot";
 		public static string persistentDataPath = Path.Combine (Path.GetTempPath (), "persistentDataPath");
 		// Not the editor, so scripts take their device branch.
 		public static bool isEditor { get { return false; } }
@@ -223,7 +230,7 @@ namespace UnityEngine {
 	public class WaitForEndOfFrame {
 	}
 
-	public class Texture2D {
+	public class Texture2D : Object {
 		readonly int width, height;
 
 		public Texture2D (int width, int height) {
@@ -241,13 +248,13 @@ namespace UnityEngine {
 	}
 
 	// Stand-in for the bridge to Android's Java classes: each call is printed with its arguments,
-	// and an object prints as its class with the calls made on it.
+	// and an object prints as its class and constructor arguments with the calls made on it.
 	public class AndroidJavaObject {
 		protected readonly string className;
 		readonly List<string> calls = new List<string> ();
 
 		public AndroidJavaObject (string className, params object[] args) {
-			this.className = className;
+			this.className = className + (args.Length == 0 ? "" : "(" + string.Join (", ", args) + ")");
 		}
 		public override string ToString () {
 			return className + (calls.Count == 0 ? "" : " [" + string.Join ("; ", calls) + "]");
@@ -267,9 +274,14 @@ namespace UnityEngine {
 
 		public AndroidJavaClass (string className) : base (className) {
 		}
+		// Android's value of the int constants the scripts read.
+		static readonly Dictionary<string, int> constants = new Dictionary<string, int> {
+			{ "android.content.Intent.FLAG_GRANT_READ_URI_PERMISSION", 1 },
+		};
+
 		// A static field or call's result stands for itself: its full name, as a string or an object.
 		public T GetStatic<T> (string fieldName) {
-			return Named<T> (className + "." + fieldName);
+			return typeof (T) == typeof (int) ? (T)(object)constants[className + "." + fieldName] : Named<T> (className + "." + fieldName);
 		}
 		public T CallStatic<T> (string methodName, params object[] args) {
 			var call = className + "." + methodName + "(" + string.Join (", ", args) + ")";

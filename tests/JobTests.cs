@@ -356,7 +356,9 @@ public class JobTests {
 		Assert.False (Shown ("promos"));
 		var sent = output.ToString ().Split ("startActivity(")[1];
 		Assert.Contains ("setAction(android.content.Intent.ACTION_SEND)", sent);
-		Assert.Contains ("EXTRA_STREAM, android.net.Uri.parse(file://" + path + ")", sent);
+		Assert.Contains ("EXTRA_STREAM, androidx.core.content.FileProvider.getUriForFile(com.unity3d.player.UnityPlayer.currentActivity, "
+			+ Application.identifier + ".fileprovider, java.io.File(" + path + "))", sent);
+		Assert.Contains ("addFlags(1)", sent);
 		Assert.Contains ("EXTRA_TEXT, Download and play top game from PlayStore.Link: \nhttps://play.google.com/store/apps/details?id=com.example.flight.pilot", sent);
 		Assert.Matches ("EXTRA_SUBJECT, \\w", sent);
 		Assert.Contains ("setType(image/png)", sent);
