@@ -281,7 +281,8 @@ namespace UnityEngine {
 
 		// A static field or call's result stands for itself: its full name, as a string or an object.
 		public T GetStatic<T> (string fieldName) {
-			return typeof (T) == typeof (int) ? (T)(object)constants[className + "." + fieldName] : Named<T> (className + "." + fieldName);
+			var name = className + "." + fieldName;
+			return typeof (T) == typeof (int) ? (T)(object)constants[name] : Named<T> (name);
 		}
 		public T CallStatic<T> (string methodName, params object[] args) {
 			var call = className + "." + methodName + "(" + string.Join (", ", args) + ")";
