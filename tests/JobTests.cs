@@ -347,7 +347,9 @@ public class JobTests {
 	[Fact]
 	public void ScreenshotIsSavedAsPngAndSentByIntent () {
 		var path = Application.persistentDataPath + "/ZENLALIO/GamePromo.png";
-		File.Delete (path);
+		if (File.Exists (path)) {
+			File.Delete (path);
+		}
 		Host.Load ("Main");
 		Run ("ShareImage.takeScreenShotAndShare");
 		var png = File.ReadAllBytes (path);
