@@ -58,7 +58,7 @@ public class SoundScript : MonoBehaviour
 			// Level is indexed by level number, so the array needs at least 13 entries (index 12
 			// is the highest used) and element 0 is never activated here.
 			Level [1].SetActive (true);
-			SliderIImagON ();
+			SliderImageOn ();
 		}
 		else if (PlayerPrefs.GetInt ("LevelNumber") == 2) {
 
@@ -74,7 +74,7 @@ public class SoundScript : MonoBehaviour
 			Evr1.transform.position = new Vector3 (1400, 14, -832);
 
 		
-			// Intro camera levels show CameraSecond, freeze the player, then call Func after 1.5
+			// Intro camera levels show CameraSecond, freeze the player, then call EndIntro after 1.5
 			// seconds to hand control back.
 			CameraSecond.SetActive (true);
 			CameraSecond.transform.position = new Vector3 (519, -4.5f, -414);
@@ -85,8 +85,8 @@ public class SoundScript : MonoBehaviour
 			// before control returns.
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 			
-			// Invoke looks up Func by name, so renaming Func silently breaks the intro hand-off.
-			Invoke ("Func", 1.5f);
+			// Invoke looks up EndIntro by name, so renaming EndIntro silently breaks the intro hand-off.
+			Invoke ("EndIntro", 1.5f);
 		
 			Level [2].SetActive (true);
 		}
@@ -110,7 +110,7 @@ public class SoundScript : MonoBehaviour
 
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 
-			Invoke ("Func", 1.5f);
+			Invoke ("EndIntro", 1.5f);
 
 			Level [3].SetActive (true);
 		}
@@ -134,7 +134,7 @@ public class SoundScript : MonoBehaviour
 
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 
-			Invoke ("Func", 1.5f);
+			Invoke ("EndIntro", 1.5f);
 
 			Level [4].SetActive (true);
 		}
@@ -154,7 +154,7 @@ public class SoundScript : MonoBehaviour
 
 		
 			Level [5].SetActive (true);
-			SliderIImagON ();
+			SliderImageOn ();
 		}
 
 		else if (PlayerPrefs.GetInt ("LevelNumber") == 6) {
@@ -177,7 +177,7 @@ public class SoundScript : MonoBehaviour
 
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 
-			Invoke ("Func", 1.5f);
+			Invoke ("EndIntro", 1.5f);
 
 			Level [6].SetActive (true);
 		}
@@ -201,7 +201,7 @@ public class SoundScript : MonoBehaviour
 
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 
-			Invoke ("Func", 1.5f);
+			Invoke ("EndIntro", 1.5f);
 
 			Level [7].SetActive (true);
 
@@ -227,7 +227,7 @@ public class SoundScript : MonoBehaviour
 
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 
-			Invoke ("Func", 1.5f);
+			Invoke ("EndIntro", 1.5f);
 
 
 
@@ -247,7 +247,7 @@ public class SoundScript : MonoBehaviour
 
 		
 			Level [9].SetActive (true);
-			SliderIImagON ();
+			SliderImageOn ();
 
 			// Levels 9 and 17 hide the water and swap the skybox; RenderSettings.skybox is
 			// scene-wide, so it stays changed until something sets it again.
@@ -266,7 +266,7 @@ public class SoundScript : MonoBehaviour
 			// Levels 10 and 18 activate neither Evr1 nor Env2.
 			Level[10].SetActive(true);
 
-			SliderIImagON ();
+			SliderImageOn ();
 		}
 
 		else if (PlayerPrefs.GetInt ("LevelNumber") == 11) {
@@ -283,7 +283,7 @@ public class SoundScript : MonoBehaviour
 
 		
 			Level [11].SetActive (true);
-			SliderIImagON ();
+			SliderImageOn ();
 		}
 
 		else if (PlayerPrefs.GetInt ("LevelNumber") == 12) {
@@ -306,7 +306,7 @@ public class SoundScript : MonoBehaviour
 
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 
-			Invoke ("Func", 1.5f);
+			Invoke ("EndIntro", 1.5f);
 
 			Level [12].SetActive (true);
 		}
@@ -326,7 +326,7 @@ public class SoundScript : MonoBehaviour
 			// Levels 13 to 20 reuse the Level objects of levels 5 to 12 (level n uses Level[n -
 			// 8]) with the same placements.
 			Level [5].SetActive (true);
-			SliderIImagON ();
+			SliderImageOn ();
 		}
 
 		else if (PlayerPrefs.GetInt ("LevelNumber") == 14) {
@@ -349,7 +349,7 @@ public class SoundScript : MonoBehaviour
 
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 
-			Invoke ("Func", 1.5f);
+			Invoke ("EndIntro", 1.5f);
 
 			Level [6].SetActive (true);
 		}
@@ -372,7 +372,7 @@ public class SoundScript : MonoBehaviour
 
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 
-			Invoke ("Func", 1.5f);
+			Invoke ("EndIntro", 1.5f);
 
 			Level [7].SetActive (true);
 
@@ -396,7 +396,7 @@ public class SoundScript : MonoBehaviour
 
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 
-			Invoke ("Func", 1.5f);
+			Invoke ("EndIntro", 1.5f);
 
 
 
@@ -416,7 +416,7 @@ public class SoundScript : MonoBehaviour
 
 		
 			Level [9].SetActive (true);
-			SliderIImagON ();
+			SliderImageOn ();
 
 			water.SetActive (false);
 			RenderSettings.skybox=skyboxCity;
@@ -431,7 +431,7 @@ public class SoundScript : MonoBehaviour
 			
 			Level[10].SetActive(true);
 			
-			SliderIImagON ();
+			SliderImageOn ();
 		}
 		
 		else if (PlayerPrefs.GetInt ("LevelNumber") == 19) {
@@ -448,7 +448,7 @@ public class SoundScript : MonoBehaviour
 
 		
 			Level [11].SetActive (true);
-			SliderIImagON ();
+			SliderImageOn ();
 		}
 		
 		else if (PlayerPrefs.GetInt ("LevelNumber") == 20) {
@@ -469,7 +469,7 @@ public class SoundScript : MonoBehaviour
 
 			Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 
-			Invoke ("Func", 1.5f);
+			Invoke ("EndIntro", 1.5f);
 
 			Level [12].SetActive (true);
 		}
@@ -502,21 +502,21 @@ public class SoundScript : MonoBehaviour
 	/// Ends the intro: hides the intro camera, lets the player move again and flashes the height
 	/// gauge.
 	/// </summary>
-	void Func(){
+	void EndIntro(){
 			
 		CameraSecond.SetActive (false);
 
 		Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 
-		SliderIImagON ();
+		SliderImageOn ();
 	}
-	void SliderIImagON()
+	void SliderImageOn()
 	{
 		SliderImage.SetActive (true);
 		// The gauge image stays up for 2.6 seconds each time it is shown.
-		Invoke ("SliderIImagOFF", 2.6f);
+		Invoke ("SliderImageOff", 2.6f);
 	}
-	void SliderIImagOFF()
+	void SliderImageOff()
 	{
 		SliderImage.SetActive (false);
 	}
