@@ -25,7 +25,7 @@ public class InstructionScreen : MonoBehaviour {
 		
 	}
 
-	void Func1(){
+	void SecondInstr(){
         //Second Instruction Audio
         AudioSource audio=LevelAudios.GetComponent<AudioSource>();
         audio.clip =Second[PlayerPrefs.GetInt("LevelNumber")];
@@ -73,14 +73,14 @@ public class InstructionScreen : MonoBehaviour {
 			Instruction.text="Time is too less";
 		}
         // The banner hides 5 s after the second briefing, about 10 s after Instr starts.
-        Invoke("Func2", 5);
+        Invoke("HideDownImageText", 5);
 	}
-	void Func2(){
+	void HideDownImageText(){
 		DownImageText.SetActive(false);
 	}
 
 	/// <summary>
-	/// Each call shows the banner and schedules its own Func1, so a second call while one is
+	/// Each call shows the banner and schedules its own SecondInstr, so a second call while one is
 	/// pending runs the second briefing twice.
 	/// </summary>
 	public void Instr(){
@@ -100,53 +100,53 @@ public class InstructionScreen : MonoBehaviour {
         //Instruction
         if (PlayerPrefs.GetInt("LevelNumber")==1){
 			Instruction.text="Captain, Handle the plane Carefully!";
-			// Func1 and Func2 are invoked by name, so renaming either breaks the timing without a
-			// compile error.
-			Invoke("Func1", 5);
+			// SecondInstr and HideDownImageText are invoked by name, so renaming either breaks the
+			// timing without a compile error.
+			Invoke("SecondInstr", 5);
 		}
 		else if (PlayerPrefs.GetInt("LevelNumber")==2){
 			Instruction.text="Captain, Move Through cylindrical checkpoints ";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		else if (PlayerPrefs.GetInt("LevelNumber")==3){
 			Instruction.text="good Afternoon, Pilot";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		else if (PlayerPrefs.GetInt("LevelNumber")==4){
 			Instruction.text="Fire Fighter";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		else if ((PlayerPrefs.GetInt("LevelNumber")==5|| PlayerPrefs.GetInt("LevelNumber")==13)){
  			Instruction.text="Authorization received from Control tower";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		else if ((PlayerPrefs.GetInt("LevelNumber")==6|| PlayerPrefs.GetInt("LevelNumber")==14)){
  			Instruction.text="City Tour";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		else if ((PlayerPrefs.GetInt("LevelNumber")==7||PlayerPrefs.GetInt("LevelNumber")==15)){
 			Instruction.text="Secret Mission";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		else if (PlayerPrefs.GetInt("LevelNumber")==8||PlayerPrefs.GetInt("LevelNumber")==16){
 			Instruction.text="Check your radar for coordinates.";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		else if (PlayerPrefs.GetInt("LevelNumber")==9||PlayerPrefs.GetInt("LevelNumber")==17){
 			Instruction.text="Pilot, make sure you pass through rings";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		else if (PlayerPrefs.GetInt("LevelNumber")==10||PlayerPrefs.GetInt("LevelNumber")==18){
 			Instruction.text="Pilot, you have to pass through every point";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		else if (PlayerPrefs.GetInt("LevelNumber")==11||PlayerPrefs.GetInt("LevelNumber")==19){
 			Instruction.text="Authorization received from control tower";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		else if (PlayerPrefs.GetInt("LevelNumber")==12||PlayerPrefs.GetInt("LevelNumber")==20){
 			Instruction.text="Rescue in Time";
-			Invoke("Func1", 5);
+			Invoke("SecondInstr", 5);
 		}
 		
 	}
