@@ -27,11 +27,10 @@ public class InstructionScreen : MonoBehaviour {
 
 	void SecondInstr(){
         //Second Instruction Audio
-        AudioSource audio=LevelAudios.GetComponent<AudioSource>();
-        audio.clip =Second[PlayerPrefs.GetInt("LevelNumber")];
-        if (!audio.isPlaying && !Chkpt.isPlaying&&!youwin.isPlaying)      
+        LevelAudios.clip =Second[PlayerPrefs.GetInt("LevelNumber")];
+        if (!LevelAudios.isPlaying && !Chkpt.isPlaying&&!youwin.isPlaying)      
         {
-            audio.Play();
+            LevelAudios.Play();
         }
         //Instrction based on Levels
         if (PlayerPrefs.GetInt("LevelNumber")==1){
@@ -86,15 +85,14 @@ public class InstructionScreen : MonoBehaviour {
 	public void Instr(){
 		DownImageText.SetActive(true);
 		//Fisrt Instruction Audio
-		AudioSource audio=LevelAudios.GetComponent<AudioSource>();
 		// LevelNumber indexes First and Second directly, so both arrays need an entry at every
 		// level number used, up to index 20.
-		audio.clip =First[PlayerPrefs.GetInt("LevelNumber")];
+		LevelAudios.clip =First[PlayerPrefs.GetInt("LevelNumber")];
 		// The briefing is skipped, not queued, while the level, checkpoint or win sound is
 		// playing, so it never talks over them.
-		if (!audio.isPlaying && !Chkpt.isPlaying&&!youwin.isPlaying)      
+		if (!LevelAudios.isPlaying && !Chkpt.isPlaying&&!youwin.isPlaying)      
 		{
-			audio.Play();
+			LevelAudios.Play();
 		}
         
         //Instruction
