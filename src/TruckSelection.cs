@@ -18,8 +18,8 @@ public class TruckSelection : MonoBehaviour
 	void Start () 
 	{
 		// Starts on the Jeep, the first car, so right (back) is disabled and left is enabled.
-		rightbtn.GetComponent<Button>().interactable=false;
-		leftbtn.GetComponent<Button>().interactable=true;
+		rightbtn.interactable=false;
+		leftbtn.interactable=true;
 		Jeep.SetActive (true);
 		SelectBtn.SetActive (true);
 		PurchasedBtn.SetActive (false);
@@ -59,8 +59,8 @@ public class TruckSelection : MonoBehaviour
 	
 
 		if (Jeep.activeInHierarchy) {
-			leftbtn.GetComponent<Button>().interactable=true;
-			rightbtn.GetComponent<Button>().interactable=true;
+			leftbtn.interactable=true;
+			rightbtn.interactable=true;
 
 			// Locked vehicles (key 0 or missing) show their price and the purchase button instead
 			// of select.
@@ -86,8 +86,8 @@ public class TruckSelection : MonoBehaviour
 	
 		} else if(SUV.activeInHierarchy){
 			// Prado is the last vehicle, so left is disabled after moving to it.
-			leftbtn.GetComponent<Button>().interactable=false;
-			rightbtn.GetComponent<Button>().interactable=true;
+			leftbtn.interactable=false;
+			rightbtn.interactable=true;
 
 			if (PlayerPrefs.GetInt ("Prado") == 0) {
 				TruckPrice.text = "200,000";
@@ -114,8 +114,8 @@ public class TruckSelection : MonoBehaviour
 		if (SUV.activeInHierarchy) {
 		
 
-			rightbtn.GetComponent<Button>().interactable=false;
-			leftbtn.GetComponent<Button>().interactable=true;
+			rightbtn.interactable=false;
+			leftbtn.interactable=true;
 
 			// The Jeep is always owned, so select is shown without checking a key.
 			PurchasedBtn.SetActive (false);
@@ -127,8 +127,8 @@ public class TruckSelection : MonoBehaviour
 			Prado.SetActive (false);
 
 		} else if(Prado.activeInHierarchy){
-			rightbtn.GetComponent<Button>().interactable=true;
-			leftbtn.GetComponent<Button>().interactable=true;
+			rightbtn.interactable=true;
+			leftbtn.interactable=true;
 
 			if (PlayerPrefs.GetInt ("SUV") == 0) {
 				TruckPrice.text = "100,000";
