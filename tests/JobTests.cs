@@ -10,7 +10,7 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of ../shared/JOBS.md, through the scripts as the host joins them, each followed by
+/// One test a job of the game, through the scripts as the host joins them, each followed by
 /// the branches that job rests on.
 /// </summary>
 public class JobTests {
@@ -46,7 +46,7 @@ public class JobTests {
 		return string.Join (" ", MenuCanvases.Where (name => Get<Canvas> (name).enabled));
 	}
 
-	// 1. Menu screens
+	// Menu screens
 	[Fact]
 	public void MenuScreensStepBetweenCanvases () {
 		Host.Load ("PlayScreen");
@@ -80,7 +80,7 @@ public class JobTests {
 		Assert.False (EndingScreen.levelbool);
 	}
 
-	// 2. Sound on/off
+	// Sound on/off
 	[Fact]
 	public void SoundSwitchesOffAndOnEverywhere () {
 		Host.Load ("PlayScreen");
@@ -102,7 +102,7 @@ public class JobTests {
 		Assert.Contains ("sound button", output.ToString ());
 	}
 
-	// 3. First-launch bonus
+	// First-launch bonus
 	[Fact]
 	public void FirstLaunchAloneGivesTheBonus () {
 		Host.Load ("PlayScreen");
@@ -115,7 +115,7 @@ public class JobTests {
 		Assert.False (Shown ("BounasPanel"));
 	}
 
-	// 4. Garage
+	// Garage
 	[Fact]
 	public void GarageShowsEachVehicleWithPriceOrSelect () {
 		Host.Load ("PlayScreen");
@@ -148,7 +148,7 @@ public class JobTests {
 		Assert.Equal (button, new[] { "SelectBtn", "PurchasedBtn" }.Single (Shown));
 	}
 
-	// 5. Buying a vehicle
+	// Buying a vehicle
 	[Fact]
 	public void BuyingUnlocksTheShownVehicle () {
 		Host.Load ("PlayScreen");
@@ -175,7 +175,7 @@ public class JobTests {
 		Assert.False (Shown ("PurchasedBtn") || Get<Text> ("UnityVideoMsg").enabled);
 	}
 
-	// 6. Rewarded video
+	// Rewarded video
 	[Fact]
 	public void FinishedVideoAloneRewards () {
 		Host.Load ("PlayScreen");
@@ -201,7 +201,7 @@ public class JobTests {
 		Assert.False (Get<Text> ("UnityVideoMsg").enabled);
 	}
 
-	// 7. Level choice and unlock
+	// Level choice and unlock
 	[Fact]
 	public void LevelChoiceUnlocksReachedLevelsAndLoadsMain () {
 		PlayerPrefs.SetInt ("LevelNumber", 4);
@@ -220,7 +220,7 @@ public class JobTests {
 		Assert.Equal (2, Application.loadedLevel);
 	}
 
-	// 8. Level set-up
+	// Level set-up
 	[Fact]
 	public void IntroLevelFreezesPlayerThenFlashesGauge () {
 		PlayerPrefs.SetInt ("player", 1);
@@ -258,7 +258,7 @@ public class JobTests {
 		Assert.False (Shown ("brakBtn"));
 	}
 
-	// 9. Flight readouts
+	// Flight readouts
 	[Fact]
 	public void ReadoutsFollowHeightAndBrakeShowsLowOnLandingLevel () {
 		PlayerPrefs.SetInt ("LevelNumber", 13);
@@ -274,7 +274,7 @@ public class JobTests {
 		Assert.False (Shown ("brakBtn"));
 	}
 
-	// 10. Briefing
+	// Briefing
 	[Fact]
 	public void BriefingGivesTwoTextsAndClipsThenHidesBanner () {
 		PlayerPrefs.SetInt ("LevelNumber", 2);
@@ -305,7 +305,7 @@ public class JobTests {
 		Assert.DoesNotContain ("Second[4]", output.ToString ());
 	}
 
-	// 11. Pause and quit in flight
+	// Pause and quit in flight
 	[Fact]
 	public void PauseResumeRestartAndLeaveFlight () {
 		Host.Load ("Main");
@@ -328,7 +328,7 @@ public class JobTests {
 		Assert.Equal (1, Application.loadedLevel);
 	}
 
-	// 12. Store and cross-promotion links
+	// Store and cross-promotion links
 	[Fact]
 	public void EachLinkOpensItsOwnAddress () {
 		Host.Load ("PlayScreen");
@@ -343,7 +343,7 @@ public class JobTests {
 			output.ToString ().Split (Environment.NewLine).Where (line => line.StartsWith ("open ")).Select (line => line.Replace (store, "")));
 	}
 
-	// 13. Share a screenshot
+	// Share a screenshot
 	[Fact]
 	public void ScreenshotIsSavedAsPngAndSentByIntent () {
 		var path = Application.persistentDataPath + "/ZENLALIO/GamePromo.png";
