@@ -250,18 +250,18 @@ namespace UnityEngine {
 	// Stand-in for the bridge to Android's Java classes: each call is printed with its arguments,
 	// and an object prints as its class and constructor arguments with the calls made on it.
 	public class AndroidJavaObject {
-		protected readonly string className;
+		protected readonly string printedName;
 		readonly List<string> calls = new List<string> ();
 
 		public AndroidJavaObject (string className, params object[] args) {
-			this.className = className + (args.Length == 0 ? "" : "(" + string.Join (", ", args) + ")");
+			printedName = className + (args.Length == 0 ? "" : "(" + string.Join (", ", args) + ")");
 		}
 		public override string ToString () {
-			return className + (calls.Count == 0 ? "" : " [" + string.Join ("; ", calls) + "]");
+			return printedName + (calls.Count == 0 ? "" : " [" + string.Join ("; ", calls) + "]");
 		}
 		public void Call (string methodName, params object[] args) {
 			calls.Add (methodName + "(" + string.Join (", ", args) + ")");
-			Console.WriteLine ("android " + className + "." + calls[calls.Count - 1]);
+			Console.WriteLine ("android " + printedName + "." + calls[calls.Count - 1]);
 		}
 		// Builder methods such as the intent's setAction and putExtra return the object itself.
 		public T Call<T> (string methodName, params object[] args) {
@@ -281,11 +281,11 @@ namespace UnityEngine {
 
 		// A static field or call's result stands for itself: its full name, as a string or an object.
 		public T GetStatic<T> (string fieldName) {
-			var name = className + "." + fieldName;
+			var name = printedName + "." + fieldName;
 			return typeof (T) == typeof (int) ? (T)(object)constants[name] : Named<T> (name);
 		}
 		public T CallStatic<T> (string methodName, params object[] args) {
-			var call = className + "." + methodName + "(" + string.Join (", ", args) + ")";
+			var call = printedName + "." + methodName + "(" + string.Join (", ", args) + ")";
 			Console.WriteLine ("android " + call);
 			return Named<T> (call);
 		}
